@@ -44,6 +44,11 @@ public class AdsManager : MonoBehaviour
         {
             instance = this;
         }
+        else
+        {
+            Destroy(this.gameObject);
+            return;
+        }
         // Kept across scene loads so loaded ads and readiness flags persist.
         DontDestroyOnLoad(this.gameObject);
     }

@@ -17,11 +17,17 @@ namespace UnityEngine
         {
             Debug.Log("DontDestroyOnLoad " + target.name);
         }
+
+        public static void Destroy(Object target)
+        {
+            ((GameObject)target).components.Clear();
+            Debug.Log("Destroy " + target.name);
+        }
     }
 
     public class GameObject : Object
     {
-        List<Component> components = new List<Component>();
+        internal List<Component> components = new List<Component>();
         bool active = true;
         public Transform transform;
 

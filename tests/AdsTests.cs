@@ -23,6 +23,11 @@ public class AdsTests
         Assert.Contains("Banner loaded.", log);
         Assert.Contains("Interstitial ad loaded.", log);
         Assert.True(ads.IsUnityVideoAvalaible && ads.IsUnityBannerAvaliable && ads.IsUnityRewardVideoAvaliable);
+
+        string reloaded = Engine.Log(() => Engine.Add<AdsManager>("Ads Manager").gameObject.SendMessage("Start"));
+        Assert.Same(ads, AdsManager.instance);
+        Assert.Contains("Destroy Ads Manager", reloaded);
+        Assert.DoesNotContain("loaded", reloaded);
     }
 
     [Fact]
