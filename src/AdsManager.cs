@@ -34,7 +34,7 @@ public class AdsManager : MonoBehaviour
     [HideInInspector]
     public bool IsFacebookInterstitialAvaliable = false;
 
-    bool iInterstialLoaded = false;
+    bool isInterstitialLoaded = false;
     bool isBannerLoaded = false;
     bool didClose = false;
 
@@ -181,11 +181,11 @@ public class AdsManager : MonoBehaviour
             this.interstitialAd.Dispose();
         }
         this.interstitialAd = new InterstitialAd(fbIntersId);
-        this.interstitialAd.Register(base.gameObject);
+        this.interstitialAd.Register(this.gameObject);
         this.interstitialAd.InterstitialAdDidLoad = (delegate ()
         {
             Debug.Log("Interstitial ad loaded.");
-            this.iInterstialLoaded = true;
+            this.isInterstitialLoaded = true;
         });
         this.interstitialAd.InterstitialAdDidFailWithError = (delegate (string error)
         {
@@ -222,12 +222,12 @@ public class AdsManager : MonoBehaviour
         }
         else
         {
-            if (iInterstialLoaded)
+            if (isInterstitialLoaded)
             {
                 Debug.Log("FB Interstitial called!");
                 this.interstitialAd.Show();
                 // Cleared at once so the same ad is not shown twice; the next call reloads.
-                this.iInterstialLoaded = false;
+                this.isInterstitialLoaded = false;
             }
             else
             {
