@@ -7,9 +7,6 @@ public class LudoAds : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        System.Random random = new System.Random();
-        int num = random.Next(1, 3);
-
         // Relies on an AdsManager whose Awake has already set instance.
         AdsManager.instance.ShowBanner();
     }
