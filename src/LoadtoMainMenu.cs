@@ -9,14 +9,14 @@ public class LoadtoMainMenu : MonoBehaviour
 
     void Start()
     {
-        StartCoroutine(time());
+        StartCoroutine(LoadMainMenuAfterDelay());
     }
 
     void Update()
     {
 
     }
-    IEnumerator time()
+    IEnumerator LoadMainMenuAfterDelay()
     {
         // Loads "Main Menu" two seconds after Start.
         yield return new WaitForSeconds(2.0f);
